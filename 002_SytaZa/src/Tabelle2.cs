@@ -1,0 +1,158 @@
+using System;
+using System.Windows.Forms;
+using Microsoft.Office.Tools.Excel;
+using Excel = Microsoft.Office.Interop.Excel;
+using Office = Microsoft.Office.Core;
+
+namespace SytaZa
+{
+    [Microsoft.VisualStudio.Tools.Applications.Runtime.StartupObject(2)]
+    [System.Security.Permissions.PermissionSet(System.Security.Permissions.SecurityAction.Demand, Name = "FullTrust")]
+    public sealed partial class Tabelle2 : WorksheetBase
+    {
+        public TSSheetConstruction TSSConstruction
+        {
+            get { return _tSSConstruction; }
+        }
+
+        private void InitSheet()
+        {
+          _tSSConstruction = new TSSheetConstruction();
+          Globals.Ribbons.LTR_Ribbon.TSSConstruction = _tSSConstruction;
+          this.TSSConstruction.InitSheet();
+        }
+
+        private void Tabelle2_Startup(object sender, System.EventArgs e)
+        {
+          InitSheet();
+        }
+
+        private void Tabelle2_Shutdown(object sender, System.EventArgs e)
+        {}
+        #region Vom VSTO-Designer generierter Code
+
+        /// <summary>
+        /// Erforderliche Methode für die Designerunterstützung.
+        /// Der Inhalt der Methode darf nicht mit dem Code-Editor geändert werden.
+        /// </summary>
+        private void InternalStartup()
+        {
+            this.Startup += new System.EventHandler(Tabelle2_Startup);
+            this.Shutdown += new System.EventHandler(Tabelle2_Shutdown);
+        }
+        
+        #endregion
+
+        [System.Diagnostics.DebuggerNonUserCode()]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [System.CodeDom.Compiler.GeneratedCode("Microsoft.VisualStudio.Tools.Office.ProgrammingModel.dll", "11.0.0.0")]
+        protected override void Initialize()
+        {
+            base.Initialize();
+            Globals.Tabelle2 = this;
+            System.Windows.Forms.Application.EnableVisualStyles();
+            this.InitializeCachedData();
+            this.InitializeControls();
+            this.InitializeComponents();
+            this.InitializeData();
+        }
+
+        [System.Diagnostics.DebuggerNonUserCode()]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [System.CodeDom.Compiler.GeneratedCode("Microsoft.VisualStudio.Tools.Office.ProgrammingModel.dll", "11.0.0.0")]
+        protected override void FinishInitialization()
+        {
+            this.InternalStartup();
+            this.OnStartup();
+        }
+
+        [System.Diagnostics.DebuggerNonUserCode()]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [System.CodeDom.Compiler.GeneratedCode("Microsoft.VisualStudio.Tools.Office.ProgrammingModel.dll", "11.0.0.0")]
+        protected override void InitializeDataBindings()
+        {
+            this.BeginInitialization();
+            this.BindToData();
+            this.EndInitialization();
+        }
+
+        [System.Diagnostics.DebuggerNonUserCode()]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [System.CodeDom.Compiler.GeneratedCode("Microsoft.VisualStudio.Tools.Office.ProgrammingModel.dll", "11.0.0.0")]
+        private void InitializeCachedData()
+        {
+            if (this.DataHost == null)
+                return;
+            if (((Microsoft.Office.Tools.ICachedDataProvider)this.DataHost).IsCacheInitialized)
+                ((Microsoft.Office.Tools.ICachedDataProvider)this.DataHost).FillCachedData(this);
+        }
+
+        [System.Diagnostics.DebuggerNonUserCode()]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [System.CodeDom.Compiler.GeneratedCode("Microsoft.VisualStudio.Tools.Office.ProgrammingModel.dll", "11.0.0.0")]
+        private void InitializeData()
+        {}
+
+        [System.Diagnostics.DebuggerNonUserCode()]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [System.CodeDom.Compiler.GeneratedCode("Microsoft.VisualStudio.Tools.Office.ProgrammingModel.dll", "11.0.0.0")]
+        private void BindToData()
+        {}
+
+        [System.Diagnostics.DebuggerNonUserCode()]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
+        private void StartCaching(string MemberName)
+        {
+            ((Microsoft.Office.Tools.ICachedDataProvider)this.DataHost).StartCaching(this, MemberName);
+        }
+
+        [System.Diagnostics.DebuggerNonUserCode()]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
+        private void StopCaching(string MemberName)
+        {
+            ((Microsoft.Office.Tools.ICachedDataProvider)this.DataHost).StopCaching(this, MemberName);
+        }
+
+        [System.Diagnostics.DebuggerNonUserCode()]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
+        private bool IsCached(string MemberName)
+        {
+            return ((Microsoft.Office.Tools.ICachedDataProvider)this.DataHost).IsCached(this, MemberName);
+        }
+
+        [System.Diagnostics.DebuggerNonUserCode()]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [System.CodeDom.Compiler.GeneratedCode("Microsoft.VisualStudio.Tools.Office.ProgrammingModel.dll", "11.0.0.0")]
+        private void BeginInitialization()
+        {
+            this.BeginInit();
+        }
+
+        [System.Diagnostics.DebuggerNonUserCode()]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [System.CodeDom.Compiler.GeneratedCode("Microsoft.VisualStudio.Tools.Office.ProgrammingModel.dll", "11.0.0.0")]
+        private void EndInitialization()
+        {
+            this.EndInit();
+        }
+
+        [System.Diagnostics.DebuggerNonUserCode()]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [System.CodeDom.Compiler.GeneratedCode("Microsoft.VisualStudio.Tools.Office.ProgrammingModel.dll", "11.0.0.0")]
+        private void InitializeControls()
+        {}
+
+        [System.Diagnostics.DebuggerNonUserCode()]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [System.CodeDom.Compiler.GeneratedCode("Microsoft.VisualStudio.Tools.Office.ProgrammingModel.dll", "11.0.0.0")]
+        private void InitializeComponents()
+        {}
+
+        [System.Diagnostics.DebuggerNonUserCode()]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
+        private bool NeedsFill(string MemberName)
+        {
+            return ((Microsoft.Office.Tools.ICachedDataProvider)this.DataHost).NeedsFill(this, MemberName);
+        }
+    }
+}
