@@ -23,6 +23,20 @@ namespace SytaZa
         private static readonly string _lReceiverRole = "ReceiverRole";
         private static readonly string _lAuctionTimeInterval = "AuctionTimeInterval";
 
+        //time series header
+        private static readonly string _lAuctionTimeSeriesIdentification = "AuctionTimeSeriesIdentification";
+        private static readonly string _lAuctionTimeSeriesVersion = "AuctionTimeSeriesVersion";
+        private static readonly string _lBusinessType = "BusinessType";
+        private static readonly string _lProduct = "Product";
+        private static readonly string _lObjectAggregation = "ObjectAggregation";
+        private static readonly string _lOutArea = "OutArea";
+        private static readonly string _lInArea = "InArea";
+        private static readonly string _lOutParty = "OutParty";
+        private static readonly string _lInParty = "InParty";
+        private static readonly string _lCapacityContractType = "CapacityContractType";
+        private static readonly string _lCapacityAgreementIdentification = "CapacityAgreementIdentification";
+        private static readonly string _lMeasurementUnit = "MeasurementUnit";
+
         /// <summary>
         /// Fixed code values placed in the message header by GetMessageHeader; they are written as
         /// they are and never read from the sheet.
@@ -574,7 +588,7 @@ namespace SytaZa
         /// <returns>array of timeseries fields</returns>
         public static string[] GetTimeSeriesHeaderLegend()
         {
-            string[] arr = new string[12];
+            string[] arr = { _lAuctionTimeSeriesIdentification, _lAuctionTimeSeriesVersion, _lBusinessType, _lProduct, _lObjectAggregation, _lOutArea, _lInArea, _lOutParty, _lInParty, _lCapacityContractType, _lCapacityAgreementIdentification, _lMeasurementUnit };
 
             return arr;
         }

@@ -75,6 +75,21 @@ namespace SytaZa
         #region Ribbon Events (7) 
 
         /// <summary>
+        /// Eventhandler bound to Load of the ribbon
+        /// - notes the button states for the active sheet
+        /// - follows the activation of the workbook's sheets
+        /// - sets localized labels
+        /// </summary>
+        private void LTR_Ribbon_Load(object sender, RibbonUIEventArgs e)
+        {
+            Excel.Worksheet activeSheet = Globals.ThisWorkbook.ActiveSheet as Excel.Worksheet;
+            _buttonStatusContainer = new ButtonStatusContainer(AddTSBtn.Enabled, CopyTSBtn.Enabled, DeleteTSBtn.Enabled,
+                                                               activeSheet != null ? activeSheet.Name : null);
+            Globals.ThisWorkbook.SheetActivate += new Excel.WorkbookEvents_SheetActivateEventHandler(OnSheetActivate);
+            SetLocalizedRibbonLabels();
+        }
+
+        /// <summary>
         /// Disposes not longer used resources
         /// </summary>
         /// <param name="disposing"></param>

@@ -374,7 +374,7 @@ namespace SytaZa
 
             if (value2 != null)
             {
-                tmpDate = System.DateTime.FromOADate((double)value2);
+                tmpDate = DateTimeHelper.CorrectDateForDaylightSavingCheck(System.DateTime.FromOADate((double)value2));
                 tmpDateIsValid = DateTimeHelper.IsValidDate(tmpDate);
             }
 
@@ -607,6 +607,7 @@ namespace SytaZa
             // The sheet stays unprotected only while the header cells are written and is protected
             // again before handlers and named ranges are set up.
             this.MHSheet.Unprotect(LTRHeaders.PWD);
+            writeMessageHeaderLegend();
             SetSenderIdentification();
             SetReceiverIdentification();
             // The version starts at 1 on a new sheet; CreateXmlFilename pads it to three digits.

@@ -462,8 +462,8 @@ namespace SytaZa.Forms
             if (!valid)
             {
                 MessageBox.Show(
-                    Resources.ResManager.GetRessource("CheckRedTextBoxes"),
-                    Resources.ResManager.GetRessource("MessageBoxDefaultCaption"),
+                    ResManager.GetRessource("CheckRedTextBoxes"),
+                    ResManager.GetRessource("MessageBoxDefaultCaption"),
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Warning);
                 // Returning without a DialogResult keeps the modal dialog open.
