@@ -221,8 +221,11 @@ namespace Microsoft.Office.Interop.Excel
 
         internal void OnChange(Microsoft.Office.Interop.Excel.Range target) { Change?.Invoke(target); }
 
+        /// <summary>As in Excel, selecting what is selected already raises no event.</summary>
         internal void OnSelect(Microsoft.Office.Interop.Excel.Range target)
         {
+            var selected = Parent.Application.Selection as Microsoft.Office.Interop.Excel.Range;
+            if (Parent.ActiveSheet == this && selected != null && selected.Worksheet == this && selected.get_Address() == target.get_Address()) return;
             Activate();
             Parent.Application.Selection = target;
             SelectionChange?.Invoke(target);
