@@ -86,7 +86,6 @@ namespace Microsoft.Office.Interop.Excel
 
         public Application Application { get; private set; }
         public string FullName { get; private set; }
-        public string Name { get { return Path.GetFileName(FullName); } }
         public Names Names { get; private set; }
         public Sheets Sheets { get; private set; }
         public Sheets Worksheets { get; private set; }
@@ -114,7 +113,6 @@ namespace Microsoft.Office.Interop.Excel
     {
         private readonly Workbook _wb;
         internal Sheets(Workbook wb) { _wb = wb; }
-        public int Count { get { return _wb.SheetList.Count; } }
 
         /// <summary>By name or by 1-based number; null when there is no such sheet.</summary>
         public dynamic this[object Index]
@@ -140,7 +138,6 @@ namespace Microsoft.Office.Interop.Excel
         private readonly Names _names;
         internal Name(Names names, string name, Range refersTo) { _names = names; Name = name; RefersToRange = refersTo; }
         public Range RefersToRange { get; private set; }
-        public string RefersTo { get { return "='" + RefersToRange.Worksheet.Name + "'!" + RefersToRange.get_Address(); } }
         public void Delete() { _names.List.Remove(this); }
     }
 
@@ -343,8 +340,6 @@ namespace Microsoft.Office.Interop.Excel
             set { Value = value; }
         }
 
-        public string Text { get { return Convert.ToString(Value, CultureInfo.InvariantCulture); } }
-
         public EndAccessor End { get { return new EndAccessor(this); } }
 
         public Interior Interior { get { return new Interior(this); } }
@@ -352,10 +347,8 @@ namespace Microsoft.Office.Interop.Excel
         public Borders Borders { get { return new Borders(this); } }
         public object HorizontalAlignment { get { return GetFormat("HorizontalAlignment"); } set { SetFormat("HorizontalAlignment", value); } }
         public object VerticalAlignment { get { return GetFormat("VerticalAlignment"); } set { SetFormat("VerticalAlignment", value); } }
-        public object NumberFormat { get { return GetFormat("NumberFormat"); } set { SetFormat("NumberFormat", value); } }
         public object ColumnWidth { get { return GetFormat("ColumnWidth"); } set { SetFormat("ColumnWidth", value); } }
         public object WrapText { get { return GetFormat("WrapText"); } set { SetFormat("WrapText", value); } }
-        public object Locked { get { return GetFormat("Locked"); } set { SetFormat("Locked", value); } }
 
         public object Select()
         {

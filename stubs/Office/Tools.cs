@@ -146,7 +146,6 @@ namespace Microsoft.Office.Tools.Excel
 
         public XL.Worksheet InnerObject { get; private set; }
         public ControlCollection Controls { get; private set; }
-        public string Name { get { return InnerObject.Name; } }
     }
 
     public class ControlCollection
@@ -156,7 +155,6 @@ namespace Microsoft.Office.Tools.Excel
 
         internal ControlCollection(XL.Worksheet sheet) { _sheet = sheet; }
 
-        public int Count { get { return _controls.Count; } }
         public object this[string name] { get { return _controls.FirstOrDefault(c => c.Name == name); } }
         public bool Contains(string name) { return this[name] != null; }
 
@@ -195,7 +193,6 @@ namespace Microsoft.Office.Tools.Excel
         public string Name { get; private set; }
         public XL.Range RefersToRange { get; private set; }
         public XL.Range Cells { get { return RefersToRange.Cells; } }
-        public object Value2 { get { return RefersToRange.Value2; } set { RefersToRange.Value2 = value; } }
         public DataSourceUpdateMode DefaultDataSourceUpdateMode { get; set; }
 
         public event XL.DocEvents_ChangeEventHandler Change;
