@@ -208,9 +208,12 @@ namespace Microsoft.Office.Interop.Excel
         public void Protect(object Password = null) { ProtectContents = true; }
         public void Unprotect(object Password = null) { ProtectContents = false; }
 
+        /// <summary>The key of a cell in CellStore: row and column in one number.</summary>
+        internal static long CellKey(int row, int column) { return (long)row * (MaxColumns + 1) + column; }
+
         internal Cell GetCell(int row, int column, bool create)
         {
-            long key = (long)row * (MaxColumns + 1) + column;
+            long key = CellKey(row, column);
             Cell cell;
             if (!CellStore.TryGetValue(key, out cell) && create) CellStore[key] = cell = new Cell();
             return cell;
@@ -359,7 +362,7 @@ namespace Microsoft.Office.Interop.Excel
         /// <summary>Removes values and formatting.</summary>
         public object Clear()
         {
-            foreach (var pos in Positions()) Worksheet.CellStore.Remove((long)pos.Key * (Worksheet.MaxColumns + 1) + pos.Value);
+            foreach (var pos in Positions()) Worksheet.CellStore.Remove(Worksheet.CellKey(pos.Key, pos.Value));
             Worksheet.OnChange(this);
             return true;
         }
