@@ -129,8 +129,8 @@ end if";
             XmlDocument configuration = new XmlDocument();
             configuration.LoadXml(File.ReadAllText(configurationLocation));
             // This throws if the DTDPath element is absent. The directory replaces the element's
-            // inner XML as it stands.
-            configuration.SelectSingleNode("/configuration/DTDPath").InnerXml = installDirectory;           
+            // text, so characters such as "&" are escaped and not read as markup.
+            configuration.SelectSingleNode("/configuration/DTDPath").InnerText = installDirectory;           
             File.WriteAllText(configurationLocation, configuration.InnerXml);
         }
 

@@ -85,16 +85,15 @@ namespace SytaZa
         {
             get
             {
-                // Returns raw markup, so an escaped character comes back as its entity, e.g. "&"
-                // as "&amp;". Every getter here throws if the node is missing or nothing is
-                // loaded.
-                return Configuration.SelectSingleNode("/configuration/Language").InnerXml;
+                // Returns the unescaped text, e.g. "&amp;" in the file as "&". Every getter here
+                // throws if the node is missing or nothing is loaded.
+                return Configuration.SelectSingleNode("/configuration/Language").InnerText;
             }
             set
             {
-                // The value is parsed as XML markup, so a bare "&" or "<" throws. Changes stay in
-                // memory until SaveConfigurationFile.
-                Configuration.SelectSingleNode("/configuration/Language").InnerXml = value;
+                // The value is stored as text, so "&" or "<" is escaped. Changes stay in memory
+                // until SaveConfigurationFile.
+                Configuration.SelectSingleNode("/configuration/Language").InnerText = value;
             }
         }
 
@@ -105,11 +104,11 @@ namespace SytaZa
         {
             get
             {
-                return Configuration.SelectSingleNode("/configuration/EmailReceiver").InnerXml;
+                return Configuration.SelectSingleNode("/configuration/EmailReceiver").InnerText;
             }
             set
             {
-                Configuration.SelectSingleNode("/configuration/EmailReceiver").InnerXml = value;
+                Configuration.SelectSingleNode("/configuration/EmailReceiver").InnerText = value;
             }
         }
 
@@ -120,11 +119,11 @@ namespace SytaZa
         {
             get
             {
-                return Configuration.SelectSingleNode("/configuration/DTDPath").InnerXml;
+                return Configuration.SelectSingleNode("/configuration/DTDPath").InnerText;
             }
             set
             {
-                Configuration.SelectSingleNode("/configuration/DTDPath").InnerXml = value;
+                Configuration.SelectSingleNode("/configuration/DTDPath").InnerText = value;
             }
         }
 
@@ -135,11 +134,11 @@ namespace SytaZa
         {
             get
             {
-                return Configuration.SelectSingleNode("/configuration/XMLPath").InnerXml;
+                return Configuration.SelectSingleNode("/configuration/XMLPath").InnerText;
             }
             set
             {
-                Configuration.SelectSingleNode("/configuration/XMLPath").InnerXml = value;
+                Configuration.SelectSingleNode("/configuration/XMLPath").InnerText = value;
             }
         }
 
@@ -150,11 +149,11 @@ namespace SytaZa
         {
             get
             {
-                return Configuration.SelectSingleNode("/configuration/EIC").InnerXml;
+                return Configuration.SelectSingleNode("/configuration/EIC").InnerText;
             }
             set
             {
-                Configuration.SelectSingleNode("/configuration/EIC").InnerXml = value;
+                Configuration.SelectSingleNode("/configuration/EIC").InnerText = value;
             }
         }
 
@@ -165,11 +164,11 @@ namespace SytaZa
         {
             get
             {
-                return Configuration.SelectSingleNode("/configuration/ReceiverIdentification").InnerXml;
+                return Configuration.SelectSingleNode("/configuration/ReceiverIdentification").InnerText;
             }
             set
             {
-                Configuration.SelectSingleNode("/configuration/ReceiverIdentification").InnerXml = value;
+                Configuration.SelectSingleNode("/configuration/ReceiverIdentification").InnerText = value;
             }
         }
 
@@ -180,11 +179,11 @@ namespace SytaZa
         {
             get
             {
-                return Configuration.SelectSingleNode("/configuration/OutArea").InnerXml;
+                return Configuration.SelectSingleNode("/configuration/OutArea").InnerText;
             }
             set
             {
-                Configuration.SelectSingleNode("/configuration/OutArea").InnerXml = value;
+                Configuration.SelectSingleNode("/configuration/OutArea").InnerText = value;
             }
         }
 
@@ -195,11 +194,11 @@ namespace SytaZa
         {
             get
             {
-                return Configuration.SelectSingleNode("/configuration/InArea").InnerXml;
+                return Configuration.SelectSingleNode("/configuration/InArea").InnerText;
             }
             set
             {
-                Configuration.SelectSingleNode("/configuration/InArea").InnerXml = value;
+                Configuration.SelectSingleNode("/configuration/InArea").InnerText = value;
             }
         }
 

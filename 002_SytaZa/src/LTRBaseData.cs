@@ -150,11 +150,10 @@ namespace SytaZa
             }
             catch (ConfigurationErrorsException ex)
             {
-                // A ConfigurationErrorsException is logged rather than rethrown; flags set before
-                // the failure stay true, so their events still fire below even though the save did
-                // not complete. Any other exception type leaves the method and no events are
-                // raised.
+                // A ConfigurationErrorsException is logged and rethrown like any other exception
+                // type, so the caller learns of the failed save and no events are raised.
                 Logger.Log("Fehler beim Speichern der Basisdaten: " + ex.Message, Logger.LogEntryType.Fehler);
+                throw;
             }
 
             // Events auslösen, wenn sich Basisdaten geändert haben
